@@ -1,0 +1,9 @@
+using System;
+
+namespace PolygonPlanet.ConditionalHide
+{
+    public class ConditionalHideAttribute(bool hideInInspector) : Attribute
+    {
+        public string conditionalSourceField;
+    }
+}

@@ -1,0 +1,12 @@
+using System;
+using System.Collections.Generic;
+
+namespace PolygonPlanet.ReorderableList
+{
+    public class ReorderableAttribute : Attribute
+    {
+        public string elementNameOverride;
+    }
+
+    public class ReorderableArray<T> : List<T> { }
+}

@@ -1,0 +1,15 @@
+using UnityEngine;
+
+public class StoreUI : MonoBehaviour
+{
+    public static StoreUI instance;
+
+    private void Awake()
+    {
+        instance = this;
+    }
+
+    public void LoadProfileIconStoreUI(bool playSound)
+    {
+    }
+}
