@@ -31,9 +31,6 @@ public class GameLogic : MonoBehaviour
         }
     }
 
-    /// <summary>
-    /// Once every slot is full, a wrong answer sends each letter back to its tile.
-    /// </summary>
     public void CheckAnswer()
     {
         string input = string.Concat(answerLettersGameObjects.Select(slot => slot.GetComponent<ThisAnswerLetterUI>().answerLetterChar));

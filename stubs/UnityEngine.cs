@@ -8,12 +8,7 @@ namespace UnityEngine
 
     public class HideInInspector : Attribute { }
 
-    public record struct Color(float r, float g, float b, float a)
-    {
-        public static Color white = new(1, 1, 1, 1);
-        public static Color gray = new(0.5f, 0.5f, 0.5f, 1);
-        public static Color yellow = new(1, 0.92f, 0.016f, 1);
-    }
+    public record struct Color(float r, float g, float b, float a);
 
     public class MonoBehaviour { }
 
@@ -62,7 +57,7 @@ namespace UnityEngine
 
     public static class Application
     {
-        public static string persistentDataPath = System.IO.Path.GetTempPath();
+        public static string persistentDataPath = Path.GetTempPath();
     }
 
     public static class JsonUtility
