@@ -12,7 +12,7 @@ Add<SaveLoadManager>();
 GameLogic gameLogic = Add<GameLogic>(menus);
 ProfileCreationUI profileCreationUI = Add<ProfileCreationUI>(menus);
 ProfileEditUI profileEditUI = Add<ProfileEditUI>(menus);
-Add<StoreUI>(menus);
+StoreUI storeUI = Add<StoreUI>(menus);
 gameLogic.letters = "TAC";
 gameLogic.answer = "CAT";
 gameLogic.normalCurrencyReward = 40;
@@ -25,14 +25,15 @@ for (int i = 0; i < 3; i++)
     profileManager.profileIconsSaveData.Add(new ProfileIconSaveData { unlocked = i == 0 });
     profileCreationUI.profileIconBackgroundImages.Add(Add<ThisProfileIconCreationUI>(profileCreationUI.profileIconsGameObjects).profileIconBackgroundImage);
     profileEditUI.profileIconBackgroundImages.Add(Add<ThisProfileIconEditUI>(profileEditUI.profileIconsGameObjects).profileIconBackgroundImage);
+    Add<ThisProfileIconStoreUI>(storeUI.profileIconsGameObjects).profileIconNameText.text = "Icon" + i;
 }
-List<GameObject>[] items = [gameLogic.normalLettersGameObjects, profileCreationUI.profileIconsGameObjects, profileEditUI.profileIconsGameObjects, []];
+List<GameObject>[] items = [gameLogic.normalLettersGameObjects, profileCreationUI.profileIconsGameObjects, profileEditUI.profileIconsGameObjects, storeUI.profileIconsGameObjects];
 UIManager uiManager = Add<UIManager>();
 menus.ForEach(menu => uiManager.uiObjects.Add(new UI { uiGameObject = menu, hasNavigation = true, navigationGameObject = new GameObject(), activeNavigationGameObject = new GameObject() }));
 gameObjects.ForEach(gameObject => gameObject.SendMessage("Start"));
 uiManager.ChangeUI(0, false);
-string[] commands = { "letter", "create", "edit" };
-string[] clicks = { "AddInput", "SelectProfileIcon", "SelectProfileIcon" };
+string[] commands = { "letter", "create", "edit", "buy" };
+string[] clicks = { "AddInput", "SelectProfileIcon", "SelectProfileIcon", "PurchaseProfileIcon" };
 for (string line = ""; line != null; line = Console.ReadLine())
 {
     string[] words = line.Split(' ');
@@ -48,7 +49,7 @@ for (string line = ""; line != null; line = Console.ReadLine())
     }
     else
     {
-        Console.WriteLine("commands: menu N, letter N, create N, edit N");
+        Console.WriteLine("commands: menu N, letter N, create N, edit N, buy N");
     }
     gameObjects.ForEach(gameObject => gameObject.SendMessage("OnGUI"));
     Console.WriteLine("shown:" + string.Concat(uiManager.uiObjects.Select((ui, i) => (ui.uiGameObject.activeSelf == true ? " menu " + i : "") + (ui.navigationGameObject.activeSelf == true ? " navigation " + i : ""))) + ", coins " + CurrencyManager.instance.normalCurrency);

@@ -5,10 +5,9 @@ using UnityEngine;
 public class GameTests
 {
     [TestMethod]
-    [DataRow("menu 3\nmenu 1", "\nshown: menu 1 navigation 1, coins 0\n | hidden | hidden")]
     [DataRow("letter 0\nletter 1\nletter 1", "\n off '' | off '' | 'C' | 'T' | 'A' | ''")]
     [DataRow("letter 0\nletter 1\nletter 2", "\n 'T' | 'A' | 'C' | '' | '' | ''")]
-    [DataRow("letter 2\nletter 1\nletter 0", ", coins 40\n off '' | off '' | off '' | 'C' | 'A' | 'T'")]
+    [DataRow("letter 2\nletter 1\nletter 0\nmenu 3", "\nshown: menu 3 navigation 3, coins 40\n hidden | 'Icon1' '40' | 'Icon2' off '80'")]
     [DataRow("menu 1\ncreate 1\ncreate 0", "\n selected | hidden | hidden")]
     [DataRow("menu 2\nedit 1\nedit 0", "\n selected | hidden | hidden")]
     public void TheStartDoesEachJob(string commands, string lastScreen)
