@@ -68,6 +68,11 @@ namespace UnityEngine
         {
             return JsonSerializer.Serialize(obj, obj.GetType(), options);
         }
+
+        public static T FromJson<T>(string json)
+        {
+            return JsonSerializer.Deserialize<T>(json, options);
+        }
     }
 }
 
