@@ -40,13 +40,13 @@ public class GameLogic : MonoBehaviour
             CurrencyManager.instance.normalCurrency += normalCurrencyReward;
             SaveLoadManager.instance.Save();
         }
-        else if (input.Contains((char)0) == false)
+        else if (input.Contains('\0') == false)
         {
             foreach (GameObject answerLetterGameObject in answerLettersGameObjects)
             {
                 ThisAnswerLetterUI answerLetterUI = answerLetterGameObject.GetComponent<ThisAnswerLetterUI>();
                 normalLettersGameObjects[answerLetterUI.letterGameObjectIndex].GetComponent<ThisNormalLetterUI>().canShowLetter = true;
-                answerLetterUI.answerLetterChar = (char)0;
+                answerLetterUI.answerLetterChar = '\0';
             }
         }
     }
